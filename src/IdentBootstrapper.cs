@@ -9,11 +9,8 @@ namespace Ident
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
     using System.Linq;
-    using System.Reflection;
     using System.Threading.Tasks;
     using System.Windows;
-    using System.Windows.Controls;
-    using Microsoft.Practices.Composite.Logging;
     using Microsoft.Practices.Composite.Modularity;
     using Microsoft.Practices.Composite.Regions;
     using Microsoft.Practices.Unity;
@@ -24,7 +21,6 @@ namespace Ident
     using Qiagen.ApplicationFramework.Foundation.Logging;
     using Qiagen.ApplicationFramework.Foundation.Security;
     using Qiagen.ApplicationFramework.Foundation.Services;
-    using Qiagen.ApplicationFramework.Foundation.Utility;
     using Qiagen.ApplicationFramework.Foundation.Utility.Settings;
     using Qiagen.ApplicationFramework.Internationalization;
     using Qiagen.ApplicationFramework.Presentation.Commands;
@@ -43,6 +39,8 @@ namespace Ident
     using Ident.Services.ReusableData;
     using Ident.Utility;
     using Microsoft.Win32;
+    using ErrorMessages = Ident.Resources.ErrorMessages;
+    using Labels = Ident.Resources.Labels;
 
     /// <summary>
     /// The bootstrapper.
@@ -575,6 +573,7 @@ namespace Ident
 
             mainCatalog.AddModule(typeof(UtilityLogger));
             mainCatalog.AddModule(typeof(WpfInfrastructure));
+            mainCatalog.AddModule(typeof(MainModule));
             mainCatalog.AddModule(typeof(QIAsymphonySetupModule));
             mainCatalog.AddModule(typeof(LicenseModule));
             mainCatalog.AddModule(typeof(IdentVersionModule));
@@ -763,6 +762,7 @@ namespace Ident
                     // Otherwise we would login with the existing one having the opened transaction which fails afterwards
                     // because broken database connection assumed => endless loop!
                     SqlConnection.ClearAllPools();
+                    Npgsql.NpgsqlConnection.ClearAllPools();
 
                     // Must follow ClearAllPools so that the next log-on opens a new connection.
                     this.ShowLogOnDialog();
@@ -848,16 +848,18 @@ namespace Ident
             }
 
             /// <summary>
-            /// Logs the declaring type, method and arguments at Debug level and then always calls
-            /// the next handler, so the call is never blocked and its result is passed through
-            /// unchanged.
+            /// Always calls the next handler, so the call is never blocked and its result is passed
+            /// through unchanged, and then logs the declaring type, the call's duration, its
+            /// arguments and the method at Debug level.
             /// </summary>
             public IMethodReturn Invoke(IMethodInvocation input, GetNextHandlerDelegate getNext)
             {
-                var m = new QiagenMessage(TechnicalMessages.MessageKeys.ServiceCallLogging_LogMessage, input.MethodBase.DeclaringType.FullName, input.MethodBase.Name, GetParameters(input.Inputs));
+                var stopwatch = Stopwatch.StartNew();
+                var result = getNext()(input, getNext);
+                var m = new QiagenMessage(TechnicalMessages.MessageKeys.ServiceCallLogging_LogMessage, input.MethodBase.DeclaringType.FullName, stopwatch.Elapsed, GetParameters(input.Inputs), input.MethodBase.Name);
                 this.logger.Log(QiagenLogLevel.Debug, QiagenLogCategory.Diagnostic, m);
 
-                return getNext()(input, getNext);
+                return result;
             }
 
             private static string GetParameters(IParameterCollection parameterCollection)

@@ -1,7 +1,6 @@
 using Ident.Dialogs;
 using Ident.Dialogs.AboutDialog;
 using Ident.Dialogs.LicenseDialog;
-using Ident.Infrastructure.ApplicationConfiguration;
 using Ident.Infrastructure.BaseClasses;
 using Ident.Utility;
 using Ident.Utility.ContextHelp;

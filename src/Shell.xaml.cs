@@ -6,8 +6,7 @@ using System.Windows.Input;
 using System.Windows.Interactivity;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using Ident.Infrastructure.BaseClasses;
-using Ident.Resources.ErrorMessages;
+using MessageKeys = Ident.Resources.ErrorMessages.MessageKeys;
 using Ident.Utility;
 using Microsoft.Practices.ServiceLocation;
 using Qiagen.ApplicationFramework.Foundation.Exceptions;
@@ -15,7 +14,6 @@ using Qiagen.ApplicationFramework.Foundation.Logging;
 using Qiagen.ApplicationFramework.Foundation.Security;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.ApplicationFramework.Presentation.Behaviors;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident
 {

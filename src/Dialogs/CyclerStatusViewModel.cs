@@ -13,13 +13,11 @@ namespace Ident.Dialogs
 
    using Microsoft.Practices.Composite;
    using Microsoft.Practices.Composite.Events;
-   using Microsoft.Practices.Composite.Presentation.Commands;
    using Microsoft.Practices.Unity;
 
    using Qiagen.ApplicationFramework.Foundation.Exceptions;
    using Qiagen.ApplicationFramework.Foundation.Utility;
    using Qiagen.ApplicationFramework.Presentation.MVVM;
-   using Qiagen.ApplicationFramework.Presentation.MVVM.CompositeAppExtensions;
    using System.Linq;
 
    /// <summary>
@@ -109,6 +107,7 @@ namespace Ident.Dialogs
                UpdateCyclerStatusPreviewViewModels(oCycler);
             }
          }
+         this.OnPropertyChanged("CyclerEnvironmentsGroup");
       }
 
       /// <summary>

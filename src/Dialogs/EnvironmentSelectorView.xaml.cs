@@ -1,5 +1,8 @@
 namespace Ident.Dialogs
 {
+   using System.Windows;
+
+   using Qiagen.ApplicationFramework.Presentation.Environments;
    using Qiagen.ApplicationFramework.Presentation.MVVM;
 
    /// <summary>
@@ -14,6 +17,15 @@ namespace Ident.Dialogs
       {
          // Loads the XAML; the named layout root exists only after this call.
          this.InitializeComponent();
+      }
+
+      /// <summary>
+      /// Activates the environment whose button was clicked.
+      /// </summary>
+      private void EnvironmentButton_Click(object sender, RoutedEventArgs e)
+      {
+         var environment = (IEnvironmentViewModel)((FrameworkElement)sender).DataContext;
+         ((IEnvironmentSelectorViewModel)this.ViewModel).ActivateEnvironmentByKey(environment.ApplicationEnvironment.EnvironmentKey);
       }
    }
 }

@@ -6,7 +6,6 @@ using System.Windows.Media.TextFormatting;
 using System.Windows.Automation;
 using Qiagen.ApplicationFramework.Presentation.MVVM;
 using Qiagen.ApplicationFramework.Presentation.Environments;
-using Qiagen.ApplicationFramework.Presentation.Services;
 using System.Windows.Media.Effects;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;

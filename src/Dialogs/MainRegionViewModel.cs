@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Ident.Configuration;
 using Ident.Infrastructure;
 using Ident.Infrastructure.Events;
 using Ident.Infrastructure.Interfaces;

@@ -6,12 +6,12 @@ using Ident.Controls.Icons;
 using Ident.Infrastructure;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation.Security;
-using Ralsatra.ApplicationFramework.Internationalization;
-using Ralsatra.ApplicationFramework.Presentation.Commands;
-using Ralsatra.ApplicationFramework.Presentation.MVVM;
-using Ralsatra.QiaAuth.Model;
-using Ralsatra.QiaAuth.Services;
+using Qiagen.ApplicationFramework.Foundation.Security;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.Commands;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Qiagen.QiaAuth.Model;
+using Qiagen.QiaAuth.Services;
 
 namespace Ident.Dialogs 
 {

@@ -569,6 +569,12 @@ namespace Ident.Resources {
             }
         }
 
+        public static string MenuBarViewModel_MenuBar {
+            get {
+                return ResourceManager.GetString(ResourceNames.MenuBarViewModel_MenuBar, _resourceCulture);
+            }
+        }
+
         /// <summary>
         /// Paired with 10033. Its entry is separate from AboutDialog_QIAGENEditionDisplay_lbl
         /// (10031), so the two texts can differ.
@@ -828,6 +834,8 @@ namespace Ident.Resources {
 
             public const string Menu_ServiceUser_Login = "Menu_ServiceUser_Login";
 
+            public const string MenuBarViewModel_MenuBar = "MenuBarViewModel_MenuBar";
+
             public const string QIAGENEditon_lbl = "QIAGENEditon_lbl";
 
             public const string ReusableDataDialog_Caption = "ReusableDataDialog_Caption";
@@ -1004,6 +1012,8 @@ namespace Ident.Resources {
                 new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Resources.Labels.ResourceManager, ResourceNames.Menu_HelpFile_lbl, 10041);
             private static readonly Qiagen.ApplicationFramework.Internationalization.MessageKey _Menu_ServiceUser_Login =
                 new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Resources.Labels.ResourceManager, ResourceNames.Menu_ServiceUser_Login, 10029);
+            private static readonly Qiagen.ApplicationFramework.Internationalization.MessageKey _MenuBarViewModel_MenuBar =
+                new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Resources.Labels.ResourceManager, ResourceNames.MenuBarViewModel_MenuBar, 10066);
             private static readonly Qiagen.ApplicationFramework.Internationalization.MessageKey _QIAGENEditon_lbl =
                 new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Resources.Labels.ResourceManager, ResourceNames.QIAGENEditon_lbl, 10033);
             private static readonly Qiagen.ApplicationFramework.Internationalization.MessageKey _ReusableDataDialog_Caption =
@@ -1368,6 +1378,12 @@ namespace Ident.Resources {
             public static Qiagen.ApplicationFramework.Internationalization.MessageKey Menu_ServiceUser_Login {
                 get {
                     return _Menu_ServiceUser_Login;
+                }
+            }
+
+            public static Qiagen.ApplicationFramework.Internationalization.MessageKey MenuBarViewModel_MenuBar {
+                get {
+                    return _MenuBarViewModel_MenuBar;
                 }
             }
 

@@ -18,7 +18,6 @@ using Qiagen.ApplicationFramework.Foundation.Services;
 using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
 using Qiagen.ApplicationFramework.Internationalization;
 using Qiagen.ApplicationFramework.Presentation.Dialogs;
-using Qiagen.ApplicationFramework.Presentation.ViewModels;
 using System.Windows;
 
 namespace Ident.Services

@@ -1,11 +1,16 @@
 namespace Ident.Utility
 {
+	using Microsoft.Practices.Composite.Events;
+	using Qiagen.ApplicationFramework.Foundation.Exceptions;
 	using Qiagen.ApplicationFramework.Foundation.Logging;
 	using Qiagen.ApplicationFramework.Foundation.Security;
 	using Qiagen.ApplicationFramework.Foundation.Services;
+	using Qiagen.ApplicationFramework.Internationalization;
 	using Qiagen.Ident.Utility;
+	using System;
 	using System.Collections.Generic;
 	using System.Linq;
+	using System.Xml.Serialization;
 
     /// <summary>
     /// Provides information about the permissions that are assigned to a subset of roles.
@@ -19,6 +24,35 @@ namespace Ident.Utility
         private readonly PermissionAssignment permissionAssignment_;
         private const string PermissionAssignmentFilePath = "Ident.Resources.PermissionAssignment.xml";
         
+        /// <summary>
+        /// Loads the permission assignment embedded in the Ident.Resources assembly. A missing or
+        /// unreadable file is logged and thrown as a <see cref="QiagenException"/>.
+        /// </summary>
+        public PermissionProvider(IEventAggregator eventAggregator, IQiagenLoggerFacade logger) : base(eventAggregator, logger)
+        {
+            using (var stream = typeof(Resources.Labels).Assembly.GetManifestResourceStream(PermissionAssignmentFilePath))
+            {
+                QiagenException qiagenException;
+                try
+                {
+                    if (stream != null)
+                    {
+                        permissionAssignment_ = (PermissionAssignment)new XmlSerializer(typeof(PermissionAssignment)).Deserialize(stream);
+                        return;
+                    }
+
+                    qiagenException = new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.PermissionProvider_FileNotFound, PermissionAssignmentFilePath));
+                }
+                catch (InvalidOperationException exception)
+                {
+                    qiagenException = new QiagenException(new QiagenMessage(Resources.ErrorMessages.MessageKeys.PermissionProvider_FailedReadingFile, PermissionAssignmentFilePath), exception);
+                }
+
+                this.Logger.Log(QiagenLogCategory.Error, qiagenException);
+                throw qiagenException;
+            }
+        }
+
         /// <summary>
         /// Gets the distinct permissions assigned to the given roles.
         /// </summary>

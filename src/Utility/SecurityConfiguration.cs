@@ -3,7 +3,6 @@ namespace Ident.Utility {
     using Ident.Infrastructure.InfoObjects;
     using Ident.Infrastructure.Interfaces.ApplicationSettings;
     using Ident.Services;
-    using Ident.Shared.ApplicationSettings;
     using Qiagen.QiaAuth.Services;
     using Properties;
 

@@ -1,5 +1,5 @@
 using System.Windows;
-using Ralsatra.ApplicationFramework.Presentation.MVVM;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.Dialogs.AboutDialog
 {

@@ -6,9 +6,9 @@ using System.Windows;
 using Ident.Infrastructure.Interfaces;
 using Ident.ObjectModel.Plugin;
 using Microsoft.Practices.Unity;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ralsatra.ApplicationFramework.Internationalization;
-using Ralsatra.ApplicationFramework.Presentation.MVVM;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.Dialogs.AboutDialog
 {
@@ -120,9 +120,9 @@ namespace Ident.Dialogs.AboutDialog
 				// The configured edition name is upper-cased with the invariant culture before the
 				// comparison, so casing in the config file does not matter. The cast and member
 				// access assume the section exists and is of this type.
-				if (((Infrastructure.ApplicationConfiguration.IdentSoftwareEditionConfigurationSection)ConfigurationManager.GetSection(Resources.Labels.IdentSoftwareEditionConfigurationSection_lbl.ToString())).EditionName.ToUpper(CultureInfo.InvariantCulture).Equals(Resources.Labels.RALSATRAEditon_lbl.ToString()))
+				if (((Infrastructure.ApplicationConfiguration.IdentSoftwareEditionConfigurationSection)ConfigurationManager.GetSection(Resources.Labels.IdentSoftwareEditionConfigurationSection_lbl.ToString())).EditionName.ToUpper(CultureInfo.InvariantCulture).Equals(Resources.Labels.QIAGENEditon_lbl.ToString()))
 				{
-					return Resources.Labels.AboutDialog_RALSATRAEditionDisplay_lbl.ToString();
+					return Resources.Labels.AboutDialog_QIAGENEditionDisplay_lbl.ToString();
 				}
 				// Any other edition shows no edition text.
 				return string.Empty;

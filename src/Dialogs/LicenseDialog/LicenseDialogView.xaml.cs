@@ -1,4 +1,4 @@
-using Ralsatra.ApplicationFramework.Presentation.MVVM;
+using Qiagen.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.Dialogs.LicenseDialog 
 {

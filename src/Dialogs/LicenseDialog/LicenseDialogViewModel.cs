@@ -16,25 +16,24 @@ namespace Ident.Dialogs.LicenseDialog
     using Ident.ObjectModel.License;
     using Ident.Resources;
     using Ident.Services;
-    using Ident.Services.AuditTrail;
 
-    using Ralsatra.ApplicationFramework.Foundation.Data;
-    using Ralsatra.ApplicationFramework.Foundation.Logging;
-    using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
-    using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-    using Ralsatra.ApplicationFramework.Internationalization;
-    using Ralsatra.ApplicationFramework.Presentation.Commands;
-    using Ralsatra.ApplicationFramework.Presentation.Dialogs;
-    using Ralsatra.ApplicationFramework.Presentation.Dialogs.Files;
-    using Ralsatra.ApplicationFramework.Presentation.MVVM;
-    using Ralsatra.QiaAuth.Services;
-    using Ralsatra.Theme.Utility;
+    using Qiagen.ApplicationFramework.Foundation.Data;
+    using Qiagen.ApplicationFramework.Foundation.Logging;
+    using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
+    using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+    using Qiagen.ApplicationFramework.Internationalization;
+    using Qiagen.ApplicationFramework.Presentation.Commands;
+    using Qiagen.ApplicationFramework.Presentation.Dialogs;
+    using Qiagen.ApplicationFramework.Presentation.Dialogs.Files;
+    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Qiagen.QiaAuth.Services;
+    using Qiagen.Theme.Utility;
 
     using Microsoft.Practices.Unity;
 
     using XFormation;
 
-    using ErrorMessageItem = Ralsatra.Theme.Utility.ErrorMessageItem;
+    using ErrorMessageItem = Qiagen.Theme.Utility.ErrorMessageItem;
     using ErrorMessageKeys = Ident.Resources.ErrorMessages.MessageKeys;
     using LogMessageKeys = Ident.Resources.LogMessages.MessageKeys;
     using MessageKeys = Ident.Resources.Messages.MessageKeys;
@@ -45,15 +44,15 @@ namespace Ident.Dialogs.LicenseDialog
     /// </summary>
     public class LicenseDialogViewModel : ModalDialogViewModelBase, ILicenseDialogViewModel
     {
-        private readonly IRalsatraLoggerFacade           logger;
+        private readonly IQiagenLoggerFacade           logger;
         private readonly IIdentAuditTrailLogger        auditTrailLogger;
         private readonly IMostRecentlyUsedService      mostRecentlyUsedService;
         private readonly LicenseFileInfo               licenseFileInfo;
         private readonly ILicenseCheckService          licenseCheckService;
         private readonly IUnityContainer               container;
-        private RalsatraObservableCollection<MessageItem> messages;
-        private RalsatraCommand generateKeyFileCommand;
-        private RalsatraCommand browseCommand;
+        private QiagenObservableCollection<MessageItem> messages;
+        private QiagenCommand generateKeyFileCommand;
+        private QiagenCommand browseCommand;
 
         /// <summary>
         /// The commands are created before any dependency is resolved, so the command properties
@@ -66,8 +65,8 @@ namespace Ident.Dialogs.LicenseDialog
             this.mostRecentlyUsedService   = container.Resolve<IMostRecentlyUsedService>();
             this.licenseCheckService       = container.Resolve<ILicenseCheckService>();
             this.licenseFileInfo           = new LicenseFileInfo();
-            this.messages                  = new RalsatraObservableCollection<MessageItem>();
-            this.DisplayName               = Labels.License_Header_lbl;
+            this.messages                  = new QiagenObservableCollection<MessageItem>();
+            this.DisplayName               = Labels.License_Dialog_Header_lbl;
             this.container                 = container;
             this.logger                    = this.GetLogger();
             this.auditTrailLogger          = container.Resolve<IIdentAuditTrailLogger>();
@@ -115,7 +114,7 @@ namespace Ident.Dialogs.LicenseDialog
             }
         }
 
-        public RalsatraObservableCollection<MessageItem> Messages
+        public QiagenObservableCollection<MessageItem> Messages
         {
             get
             {
@@ -158,7 +157,7 @@ namespace Ident.Dialogs.LicenseDialog
                         transaction.Commit();
                         // The saved path is traced only after the commit, so a failed commit
                         // leaves no trace entry.
-                        this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new FixedValueRalsatraMessage(licenseDetails.LicenseFilePath));
+                        this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new FixedValueQiagenMessage(licenseDetails.LicenseFilePath));
                     }
                 }
             }
@@ -182,25 +181,25 @@ namespace Ident.Dialogs.LicenseDialog
                     {
                         if (this.LicenseFileInfo.NumberOfDays == 1)
                         {
-                            this.Messages.Add(new InfoMessageItem(new RalsatraMessage(MessageKeys.LicenseFile_ExpireMsgSingleDay, this.LicenseFileInfo.NumberOfDays)));
-                            this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new RalsatraMessage(MessageKeys.LicenseFile_ExpireMsgSingleDay, this.LicenseFileInfo.NumberOfDays));
+                            this.Messages.Add(new InfoMessageItem(new QiagenMessage(MessageKeys.LicenseFile_ExpireMsgSingleDay, this.LicenseFileInfo.NumberOfDays)));
+                            this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new QiagenMessage(MessageKeys.LicenseFile_ExpireMsgSingleDay, this.LicenseFileInfo.NumberOfDays));
                         }
                         else
                         {
-                            this.Messages.Add(new InfoMessageItem(new RalsatraMessage(MessageKeys.LicenseFile_ExpireMsg, this.LicenseFileInfo.NumberOfDays)));                                
-                            this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new RalsatraMessage(MessageKeys.LicenseFile_ExpireMsg, this.LicenseFileInfo.NumberOfDays));
+                            this.Messages.Add(new InfoMessageItem(new QiagenMessage(MessageKeys.LicenseFile_ExpireMsg, this.LicenseFileInfo.NumberOfDays)));                                
+                            this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new QiagenMessage(MessageKeys.LicenseFile_ExpireMsg, this.LicenseFileInfo.NumberOfDays));
                         }
                     }
                     else if (this.LicenseFileInfo.NumberOfDays == 0)
                     {
-                        this.Messages.Add(new InfoMessageItem(new RalsatraMessage(MessageKeys.LicenseFile_ExpireMsgToday)));
-                        this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new RalsatraMessage(MessageKeys.LicenseFile_ExpireMsgToday, this.LicenseFileInfo.NumberOfDays));
+                        this.Messages.Add(new InfoMessageItem(new QiagenMessage(MessageKeys.LicenseFile_ExpireMsgToday)));
+                        this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new QiagenMessage(MessageKeys.LicenseFile_ExpireMsgToday, this.LicenseFileInfo.NumberOfDays));
                     }
                 }
                 else
                 {
-                    this.Messages.Add(new InfoMessageItem(new RalsatraMessage(MessageKeys.LicenseFile_Valid)));
-                    this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new RalsatraMessage(MessageKeys.LicenseFile_Valid));
+                    this.Messages.Add(new InfoMessageItem(new QiagenMessage(MessageKeys.LicenseFile_Valid)));
+                    this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new QiagenMessage(MessageKeys.LicenseFile_Valid));
                 }
             }
             else
@@ -209,19 +208,19 @@ namespace Ident.Dialogs.LicenseDialog
                 // Expired, Corrupt or InvalidSignature adds no message.
                 if (this.LicenseFileInfo.FileStatus == LicenseFileStatus.Expired)
                 {
-                    this.Messages.Add(new ErrorMessageItem(new RalsatraMessage(ErrorMessageKeys.LicenseFile_Expired)));
-                    this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new RalsatraMessage(ErrorMessageKeys.LicenseFile_Expired));
+                    this.Messages.Add(new ErrorMessageItem(new QiagenMessage(ErrorMessageKeys.LicenseFile_Expired)));
+                    this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new QiagenMessage(ErrorMessageKeys.LicenseFile_Expired));
                 }
 
                 if (this.LicenseFileInfo.FileStatus == LicenseFileStatus.Corrupt || this.LicenseFileInfo.FileStatus == LicenseFileStatus.InvalidSignature)
                 {
-                    this.Messages.Add(new ErrorMessageItem(new RalsatraMessage(ErrorMessageKeys.LicenseFile_Invalid)));
-                    this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, new RalsatraMessage(ErrorMessageKeys.LicenseFile_Invalid));
+                    this.Messages.Add(new ErrorMessageItem(new QiagenMessage(ErrorMessageKeys.LicenseFile_Invalid)));
+                    this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, new QiagenMessage(ErrorMessageKeys.LicenseFile_Invalid));
                 }
             }
         }
 
-        public RalsatraCommand GenerateKeyFileCommand
+        public QiagenCommand GenerateKeyFileCommand
         {
             get 
             { 
@@ -233,7 +232,7 @@ namespace Ident.Dialogs.LicenseDialog
                 this.generateKeyFileCommand = value; 
             }
         }
-        public RalsatraCommand BrowseCommand
+        public QiagenCommand BrowseCommand
         {
             get 
             { 
@@ -250,8 +249,8 @@ namespace Ident.Dialogs.LicenseDialog
         /// </summary>
         private void CreateLocalCommands()
         {
-            this.GenerateKeyFileCommand  = new RalsatraCommand(this, this.OnGenerateKeyFileCommandExecute, this.OnGenerateKeyFileCommandCanExecute);
-            this.BrowseCommand    = new RalsatraCommand(this, this.OnBrowseCommandExecute,  this.OnBrowseCommandCanExecute);
+            this.GenerateKeyFileCommand  = new QiagenCommand(this, this.OnGenerateKeyFileCommandExecute, this.OnGenerateKeyFileCommandCanExecute);
+            this.BrowseCommand    = new QiagenCommand(this, this.OnBrowseCommandExecute,  this.OnBrowseCommandCanExecute);
         }
 
         /// <summary>Handles <see cref="GenerateKeyFileCommand"/> events.</summary>
@@ -281,7 +280,7 @@ namespace Ident.Dialogs.LicenseDialog
                 lmx.HostidSimple(LMX_HOSTID_TYPE.LMX_HOSTID_TYPE_USER, out hostId);
                 if (!string.IsNullOrEmpty(hostId))
                 {
-                    RalsatraVersion desiredAppVersion = RalsatraVersion.Parse(this.Container.Resolve<ISecurityConfiguration>().ApplicationVersion);
+                    QiagenVersion desiredAppVersion = QiagenVersion.Parse(this.Container.Resolve<ISecurityConfiguration>().ApplicationVersion);
 
                     // The template nodes are reached by position, so the order of elements and
                     // attributes in the embedded key.xml must stay as these indexes expect.
@@ -297,29 +296,29 @@ namespace Ident.Dialogs.LicenseDialog
                         // propagates out of the command.
                         xmlDocument.Save(keyFilePath);
 
-                        RalsatraMessage infoMsg = new RalsatraMessage(ErrorMessageKeys.LicenseKeyFileGenerationSuccessful);
+                        QiagenMessage infoMsg = new QiagenMessage(ErrorMessageKeys.LicenseKeyFileGenerationSuccessful);
                         this.Container.Resolve<IInformationDialogViewModel>().ShowInformation(infoMsg, Labels.License_KeyGeneration_lbl);
-                        this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, infoMsg);
+                        this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, infoMsg);
                     }
                     catch (UnauthorizedAccessException exception)
                     {
-                        RalsatraMessage unauthorizedAccessMessage = new RalsatraMessage(ErrorMessageKeys.LicenseKeyFileUnauthorizedAccess, keyFilePath, exception.Message);
+                        QiagenMessage unauthorizedAccessMessage = new QiagenMessage(ErrorMessageKeys.LicenseKeyFileUnauthorizedAccess, keyFilePath, exception.Message);
                         this.Container.Resolve<IErrorDialogViewModel>().ShowError(unauthorizedAccessMessage, Labels.License_KeyGeneration_Error_lbl);
-                        this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, unauthorizedAccessMessage);
+                        this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, unauthorizedAccessMessage);
                     }
                 }
                 else
                 {
-                    RalsatraMessage message = new RalsatraMessage(ErrorMessageKeys.LicenseCheckFailed_msg);
+                    QiagenMessage message = new QiagenMessage(ErrorMessageKeys.LicenseCheckFailed_msg);
                     this.Container.Resolve<IInformationDialogViewModel>().ShowInformation(message, Labels.License_KeyGeneration_Error_lbl);
-                    this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, message);
+                    this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, message);
                 }
             }
             else
             {
-                RalsatraMessage message = new RalsatraMessage(ErrorMessageKeys.LicenseCheckFailed_msg);
+                QiagenMessage message = new QiagenMessage(ErrorMessageKeys.LicenseCheckFailed_msg);
                 this.Container.Resolve<IInformationDialogViewModel>().ShowInformation(message, Labels.License_KeyGeneration_Error_lbl);
-                this.logger.Log(RalsatraLogLevel.Trace, RalsatraLogCategory.System, message);
+                this.logger.Log(QiagenLogLevel.Trace, QiagenLogCategory.System, message);
             }
         }
 
@@ -364,7 +363,7 @@ namespace Ident.Dialogs.LicenseDialog
                 // count of zero or less is logged as a plain valid licence.
                 if (this.LicenseFileInfo.NumberOfDays > 0)
                 {
-                    RalsatraMessage logMessage = new RalsatraMessage(LogMessageKeys.LicenseFile_ExpireMsg, this.LicenseFileInfo.NumberOfDays, this.SelectedLicenseFilePath);                    
+                    QiagenMessage logMessage = new QiagenMessage(LogMessageKeys.LicenseFile_ExpireMsg, this.LicenseFileInfo.NumberOfDays, this.SelectedLicenseFilePath);                    
                     // Each audit entry gets its own unit of work and transaction, so it is
                     // committed even if the dialog is later cancelled.
                     using (IUnitOfWork unitOfWork = this.Container.Resolve<IUnitOfWorkFactory>().Create())
@@ -378,7 +377,7 @@ namespace Ident.Dialogs.LicenseDialog
                 }
                 else
                 {
-                    RalsatraMessage logMessage = new RalsatraMessage(LogMessageKeys.LicenseFile_Valid, this.SelectedLicenseFilePath);                    
+                    QiagenMessage logMessage = new QiagenMessage(LogMessageKeys.LicenseFile_Valid, this.SelectedLicenseFilePath);                    
                     using (IUnitOfWork unitOfWork = this.Container.Resolve<IUnitOfWorkFactory>().Create())
                     {
                         using (IGenericTransaction transaction = unitOfWork.StartTransaction())

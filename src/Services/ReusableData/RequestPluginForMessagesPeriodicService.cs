@@ -3,17 +3,16 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows;
 using Ident.Resources;
-using Ident.Service;
 using Ident.Infrastructure.Services;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Microsoft.Win32;
-using Ralsatra.ApplicationFramework.Foundation.Logging;
-using Ralsatra.ApplicationFramework.Foundation.Services;
-using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
-using Ralsatra.ApplicationFramework.Internationalization;
-using Ralsatra.ApplicationFramework.Presentation.Dialogs;
+using Qiagen.ApplicationFramework.Foundation.Logging;
+using Qiagen.ApplicationFramework.Foundation.Services;
+using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Qiagen.ApplicationFramework.Internationalization;
+using Qiagen.ApplicationFramework.Presentation.Dialogs;
 
 namespace Ident.Services.ReusableData
 {
@@ -22,7 +21,7 @@ namespace Ident.Services.ReusableData
     /// </summary>
     public class RequestPluginForMessagesPeriodicService : ServiceBase, IRequestPluginForMessagesPeriodicService, IDisposable
     {
-        private readonly IRalsatraLoggerFacade _logger;
+        private readonly IQiagenLoggerFacade _logger;
         private readonly IRequestPluginForMessagesService _requestPluginForMessagesServices;
         private readonly IUnityContainer _container;
         private readonly IDispatcher _dispatcher;
@@ -35,7 +34,7 @@ namespace Ident.Services.ReusableData
         private bool _timerHasBeenDisposed;
         private bool _disposed;
 
-        public RequestPluginForMessagesPeriodicService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IUnityContainer container, ISystemConstantsService systemConstantsService, IDispatcher dispatcher, IRequestPluginForMessagesService requestPluginForMessagesService)
+        public RequestPluginForMessagesPeriodicService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IUnityContainer container, ISystemConstantsService systemConstantsService, IDispatcher dispatcher, IRequestPluginForMessagesService requestPluginForMessagesService)
             : base(eventAggregator, logger)
         {
             _requestPluginForMessagesServices = requestPluginForMessagesService;
@@ -117,13 +116,13 @@ namespace Ident.Services.ReusableData
             // shown at a time.
             _verificationInProgress = true;
 
-            var messages = new List<RalsatraMessageBase>();
+            var messages = new List<QiagenMessageBase>();
 
             messages = _requestPluginForMessagesServices.RequestPluginMessages();
 
             if (messages.Count > 0)
             {
-                var compositeMessages = new CompositeRalsatraMessage();
+                var compositeMessages = new CompositeQiagenMessage();
 
                 foreach (var message in messages)
                 {

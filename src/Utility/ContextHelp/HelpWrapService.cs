@@ -4,7 +4,7 @@ namespace Ident.Utility.ContextHelp {
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using Ident.Resources.LogMessages;
+    using MessageKeys = Ident.Resources.LogMessages.MessageKeys;
     using JetBrains.Annotations;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Unity.InterceptionExtension;

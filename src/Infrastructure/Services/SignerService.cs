@@ -1,0 +1,9 @@
+namespace Ident.Infrastructure.Services
+{
+    /// <summary>
+    /// The signing service; the application registers it but calls none of its members.
+    /// </summary>
+    public class SignerService : ISignerService
+    {
+    }
+}
