@@ -6,7 +6,7 @@ using Microsoft.Practices.Composite.Modularity;
 namespace Ident.PluginManagement
 {
     /// <summary>
-    /// A module catalog made of other catalogs: their modules, catalog after catalog.
+    /// A module catalog made of other catalogs: their modules in the order they were added.
     /// </summary>
     public class AggregateModuleCatalog : IModuleCatalog
     {
@@ -15,7 +15,13 @@ namespace Ident.PluginManagement
         /// <inheritdoc />
         public IEnumerable<Type> Modules
         {
-            get { return this.catalogs.SelectMany(catalog => catalog.Modules).ToList(); }
+            get
+            {
+                // Modules keep the order in which they were added to any of the catalogs, so a
+                // module added to the main catalog after the plug-in catalog was filled comes last.
+                return this.catalogs.SelectMany(catalog => catalog.Modules.Select(module => new { module, order = ((ModuleCatalog)catalog).GetAddOrder(module) }))
+                    .OrderBy(entry => entry.order).Select(entry => entry.module).ToList();
+            }
         }
 
         /// <summary>

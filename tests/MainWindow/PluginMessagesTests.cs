@@ -54,7 +54,8 @@ namespace Ident.Tests.MainWindow
 
             try
             {
-                // As ConfigureModuleCatalog joins them: the core modules, then the plug-in catalog.
+                // As ConfigureModuleCatalog joins them: the core modules, the plug-in catalog, and the
+                // result-explorer module added last.
                 var core = new ModuleCatalog();
                 core.AddModule(typeof(PluginManagerModule));
                 var plugins = new PluginModuleCatalog();
@@ -62,6 +63,8 @@ namespace Ident.Tests.MainWindow
                 catalog.AddCatalog(core);
                 catalog.AddCatalog(plugins);
                 plugins.AddModulesToContainerCatalog();
+                core.AddModule(typeof(QIAsymphonyResultExplorerModule));
+                Assert.Equal(typeof(QIAsymphonyResultExplorerModule), catalog.Modules.Last());
                 this.container.RegisterInstance<IModuleCatalog>(catalog);
                 foreach (var module in catalog.Modules)
                 {

@@ -1,9 +1,10 @@
-// Stand-in for Prism 2 (Microsoft.Practices.Composite) modularity: modules and the catalog that orders them.
+// Stand-in for Prism 2 (Microsoft.Practices.Composite) modularity: modules and the catalog that keeps them in order.
 namespace Microsoft.Practices.Composite.Modularity
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Threading;
 
     /// <summary>
     /// A module: registers its services when initialized.
@@ -28,33 +29,24 @@ namespace Microsoft.Practices.Composite.Modularity
     }
 
     /// <summary>
-    /// A catalog of module types, initialized in the order they were added, except that a module
-    /// comes after the modules it depends on.
+    /// A catalog of module types, initialized in the order they were added.
     /// </summary>
     public class ModuleCatalog : IModuleCatalog
     {
-        private readonly List<KeyValuePair<Type, string[]>> modules = new List<KeyValuePair<Type, string[]>>();
+        private static long addCount;
+        private readonly List<KeyValuePair<Type, long>> modules = new List<KeyValuePair<Type, long>>();
 
         /// <inheritdoc />
         public IEnumerable<Type> Modules
         {
-            get
-            {
-                var ordered = new List<Type>();
-                foreach (var module in this.modules)
-                {
-                    this.AddInOrder(module, ordered, new List<Type>());
-                }
-
-                return ordered;
-            }
+            get { return this.modules.Select(module => module.Key).ToList(); }
         }
 
         /// <summary>
         /// Adds a module type to the catalog.
         /// </summary>
         /// <param name="moduleType">The module type, an <see cref="IModule"/>.</param>
-        /// <param name="dependsOn">The names (type names) of the modules it depends on.</param>
+        /// <param name="dependsOn">The names of the modules it depends on (not used by this catalog).</param>
         /// <returns>This catalog.</returns>
         public ModuleCatalog AddModule(Type moduleType, params string[] dependsOn)
         {
@@ -63,35 +55,19 @@ namespace Microsoft.Practices.Composite.Modularity
                 throw new ArgumentException("A module type must implement IModule.", "moduleType");
             }
 
-            this.modules.Add(new KeyValuePair<Type, string[]>(moduleType, dependsOn ?? new string[0]));
+            this.modules.Add(new KeyValuePair<Type, long>(moduleType, Interlocked.Increment(ref addCount)));
             return this;
         }
 
-        private void AddInOrder(KeyValuePair<Type, string[]> module, List<Type> ordered, List<Type> visiting)
+        /// <summary>
+        /// Gets when a module was added, counted over all catalogs, so that catalogs combined into
+        /// one keep the order in which their modules were added.
+        /// </summary>
+        /// <param name="moduleType">A module type of this catalog.</param>
+        /// <returns>The position of the addition.</returns>
+        public long GetAddOrder(Type moduleType)
         {
-            if (ordered.Contains(module.Key))
-            {
-                return;
-            }
-
-            if (visiting.Contains(module.Key))
-            {
-                throw new InvalidOperationException("The module " + module.Key.Name + " depends on itself.");
-            }
-
-            visiting.Add(module.Key);
-            foreach (var name in module.Value)
-            {
-                var dependency = this.modules.FirstOrDefault(m => m.Key.Name == name);
-                if (dependency.Key == null)
-                {
-                    throw new InvalidOperationException("The module " + module.Key.Name + " depends on the unknown module " + name + ".");
-                }
-
-                this.AddInOrder(dependency, ordered, visiting);
-            }
-
-            ordered.Add(module.Key);
+            return this.modules.First(module => module.Key == moduleType).Value;
         }
     }
 }
