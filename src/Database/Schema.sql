@@ -26,6 +26,11 @@ CREATE TABLE user_roles (
 INSERT INTO roles (name) VALUES ('Administrator'), ('Approver'), ('AssayDeveloper'), ('Operator'), ('SuperUser');
 
 -- Application tables
+-- The id of this installation of the program (one row, created on first use).
+CREATE TABLE application (
+    id uuid PRIMARY KEY
+);
+
 -- The licence file chosen on each installation of the program (its application id).
 CREATE TABLE license_details (
     application_id    uuid PRIMARY KEY,

@@ -24,6 +24,7 @@ namespace Ident.Tests.Startup
         [Fact]
         public void ServiceCallHandler_LogsTaggedCallsWithTypeParametersAndMethodAndPassesTheResultThrough()
         {
+            TestDatabase.Initialize();
             var logger = new RecordingLogger();
             var container = TestContainer.Create(logger);
             var handlerType = typeof(IdentBootstrapper).Assembly.GetType("Ident.IdentBootstrapper+ServiceCallHandler", true);
@@ -36,7 +37,7 @@ namespace Ident.Tests.Startup
             Guid id = container.Resolve<IApplicationIdService>().GetApplicationId();
             TestContainer.RunMainModuleStep(container, "InitializeContextSensitiveHelp");
 
-            Assert.Equal(new ApplicationIdService().GetApplicationId(), id);
+            Assert.Equal(TestDatabase.Scalar("SELECT id FROM application"), id);
             var calls = logger.WithKey(TechnicalMessages.MessageKeys.ServiceCallLogging_LogMessage);
             Assert.All(calls, call => Assert.Equal(QiagenLogLevel.Debug, call.Level));
             Assert.All(calls, call => Assert.Equal(QiagenLogCategory.Diagnostic, call.Category));

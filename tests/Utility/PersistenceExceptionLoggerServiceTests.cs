@@ -62,6 +62,7 @@ namespace Ident.Tests.Utility
         [Fact]
         public void Generate_WithoutSession_KeepsTheEntryOfNoUserInTheFile()
         {
+            this.InitializeDatabase();
             this.container.Resolve<IPersistenceExceptionLoggerService>().GenerateAuditTrailForPersistenceException();
 
             var entry = this.container.Resolve<IXmlSerializationService>().Deserialize<AuditTrailMessage>(AuditFile);

@@ -1,47 +1,38 @@
 using System;
-using System.Globalization;
-using System.IO;
 using Microsoft.Practices.Unity.InterceptionExtension;
+using Qiagen.ApplicationFramework.Foundation.Data;
 using Qiagen.ApplicationFramework.Foundation.Services;
 
 namespace Ident.Infrastructure.Services
 {
     /// <summary>
-    /// Keeps the id of this installation in a file of the user's local application data folder.
+    /// Keeps the id of this installation in the database (table application), so that every
+    /// instance of the service returns the same id.
     /// </summary>
-    /// <remarks>
-    /// The id is not kept in the database: it is read while the container is configured, before the
-    /// persistence layer starts, and it is written into the audit entry of a database failure.
-    /// </remarks>
     public class ApplicationIdService : IApplicationIdService
     {
         private static readonly object SyncRoot = new object();
         private static Guid? applicationId;
+        private readonly IUnitOfWorkFactory unitOfWorkFactory;
 
         /// <summary>
-        /// Gets the file that holds the id.
+        /// Initializes a new instance of the <see cref="ApplicationIdService"/> class.
         /// </summary>
-        private static string IdFilePath
+        /// <param name="unitOfWorkFactory">The unit of work factory.</param>
+        public ApplicationIdService(IUnitOfWorkFactory unitOfWorkFactory)
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Ident", "ApplicationId.txt"); }
+            this.unitOfWorkFactory = unitOfWorkFactory;
         }
 
         /// <inheritdoc />
         [Tag(Tags.Service)]
         public void Initialize()
         {
+            // Runs at start-up before the persistence layer is initialised: the id is read from
+            // the database on its first use and then kept for the run.
             lock (SyncRoot)
             {
-                Guid id;
-                string path = IdFilePath;
-                if (!File.Exists(path) || !Guid.TryParse(File.ReadAllText(path).Trim(), out id))
-                {
-                    id = Guid.NewGuid();
-                    Directory.CreateDirectory(Path.GetDirectoryName(path));
-                    File.WriteAllText(path, id.ToString("D", CultureInfo.InvariantCulture));
-                }
-
-                applicationId = id;
+                applicationId = null;
             }
         }
 
@@ -53,7 +44,13 @@ namespace Ident.Infrastructure.Services
             {
                 if (!applicationId.HasValue)
                 {
-                    this.Initialize();
+                    using (var unitOfWork = this.unitOfWorkFactory.Create())
+                    using (var transaction = unitOfWork.StartTransaction())
+                    {
+                        DatabaseQuery.Run(unitOfWork.Session, "INSERT INTO application (id) SELECT :id WHERE NOT EXISTS (SELECT 1 FROM application)", q => q.ExecuteUpdate(), "id", Guid.NewGuid());
+                        applicationId = DatabaseQuery.Run(unitOfWork.Session, "SELECT id FROM application", q => q.UniqueResult<Guid>());
+                        transaction.Commit();
+                    }
                 }
 
                 return applicationId.Value;

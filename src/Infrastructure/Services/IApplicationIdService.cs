@@ -3,12 +3,12 @@ using System;
 namespace Ident.Infrastructure.Services
 {
     /// <summary>
-    /// The id of this installation of the application; the database keeps its licence details under it.
+    /// The id of this installation of the application, kept in the database; its licence details are kept under it.
     /// </summary>
     public interface IApplicationIdService
     {
         /// <summary>
-        /// Reads the id kept on this machine, creating and keeping a new one on the first start.
+        /// Prepares the service at start-up; the id is read from the database on its first use.
         /// </summary>
         void Initialize();
 
