@@ -217,7 +217,7 @@ namespace Ident.Dialogs
                         }
 
                         // Import starts after the main dialogs, and it reads CurrentSession, so a
-                        // Running state with no current session throws there.
+                        // session that the default screen service ended meanwhile starts none.
                         this.ShowMainDialogs();
                         this.StartQiaSymphonyImportService();
                         break;
@@ -296,7 +296,7 @@ namespace Ident.Dialogs
 
             // The QIAsymphony auto import heartbeat and its exception subscription run only in the
             // Closed application mode; StopQiaSymphonyImportService undoes both.
-            if (sessionController.CurrentSession.Mode == ApplicationModes.Closed)
+            if (sessionController.CurrentSession != null && sessionController.CurrentSession.Mode == ApplicationModes.Closed)
             {
                 IEventAggregator eventAggregator = this.Container.Resolve<IEventAggregator>();
                 eventAggregator.GetEvent<AutoImportQIAsymphonyWorklistExceptionEvent>().Subscribe(this.OnAutoImportQiaSymphonyWorklistExceptionEvent);

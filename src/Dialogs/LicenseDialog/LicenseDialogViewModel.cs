@@ -392,6 +392,7 @@ namespace Ident.Dialogs.LicenseDialog
             // The view is notified explicitly because IsLicenseValid is a computed property that
             // raises no change of its own.
             this.OnPropertyChanged("IsLicenseValid");
+            this.OnPropertyChanged("SelectedLicenseFilePath");
         }
 
         /// <summary>Handles <see cref="BrowseCommand"/> events.</summary>

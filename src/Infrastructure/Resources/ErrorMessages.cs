@@ -102,6 +102,15 @@ namespace Ident.Infrastructure.Resources {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to The connected instruments could not be scanned: {0}.
+        /// </summary>
+        public static string HWStatusController_ScanFailed {
+            get {
+                return ResourceManager.GetString(ResourceNames.HWStatusController_ScanFailed, _resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Provides fast access to resource names.
         /// </summary>
         public class ResourceNames {
@@ -109,6 +118,7 @@ namespace Ident.Infrastructure.Resources {
             public const string LicenseFile_Expired = "LicenseFile_Expired";
             public const string LicenseFile_Invalid = "LicenseFile_Invalid";
             public const string LicenseFile_NotExist = "LicenseFile_NotExist";
+            public const string HWStatusController_ScanFailed = "HWStatusController_ScanFailed";
         }
 
         /// <summary>
@@ -119,6 +129,7 @@ namespace Ident.Infrastructure.Resources {
             private static MessageKey _LicenseFile_Expired;
             private static MessageKey _LicenseFile_Invalid;
             private static MessageKey _LicenseFile_NotExist;
+            private static MessageKey _HWStatusController_ScanFailed;
 
             public static MessageKey LicenseFile_ErrorCaption {
                 get {
@@ -144,11 +155,18 @@ namespace Ident.Infrastructure.Resources {
                 }
             }
 
+            public static MessageKey HWStatusController_ScanFailed {
+                get {
+                    return _HWStatusController_ScanFailed;
+                }
+            }
+
             static MessageKeys() {
                 _LicenseFile_ErrorCaption = new MessageKey(ErrorMessages.ResourceManager, ResourceNames.LicenseFile_ErrorCaption, 130000);
                 _LicenseFile_Expired = new MessageKey(ErrorMessages.ResourceManager, ResourceNames.LicenseFile_Expired, 130001);
                 _LicenseFile_Invalid = new MessageKey(ErrorMessages.ResourceManager, ResourceNames.LicenseFile_Invalid, 130002);
                 _LicenseFile_NotExist = new MessageKey(ErrorMessages.ResourceManager, ResourceNames.LicenseFile_NotExist, 130003);
+                _HWStatusController_ScanFailed = new MessageKey(ErrorMessages.ResourceManager, ResourceNames.HWStatusController_ScanFailed, 130004);
             }
         }
     }

@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ident.Infrastructure.Interfaces;
+using Ident.Infrastructure.Resources;
 using Ident.Infrastructure.TransferObjects;
+using Ident.Infrastructure.Utility.Exceptions;
 using Microsoft.Practices.Unity;
 using Qiagen.ApplicationFramework.Foundation.Data;
+using Qiagen.ApplicationFramework.Internationalization;
 using RotorGene.RGQDeviceController.Common;
 
 namespace Ident.Infrastructure.Services
@@ -54,13 +57,21 @@ namespace Ident.Infrastructure.Services
         {
             lock (this.connections)
             {
-                foreach (var portName in InstrumentProbe.GetPortNames().Where(port => !this.connections.ContainsKey(port)))
+                try
                 {
-                    var connection = InstrumentProbe.Connect(portName, this.container.Resolve<ILog>());
-                    if (connection != null)
+                    foreach (var portName in InstrumentProbe.GetPortNames().Where(port => !this.connections.ContainsKey(port)))
                     {
-                        this.connections.Add(portName, connection);
+                        var connection = InstrumentProbe.Connect(portName, this.container.Resolve<ILog>());
+                        if (connection != null)
+                        {
+                            this.connections.Add(portName, connection);
+                        }
                     }
+                }
+                catch (Exception exception)
+                {
+                    // Controller failures reach the caller as the exception it handles.
+                    throw new HWStatusControllerException(new QiagenMessage(ErrorMessages.MessageKeys.HWStatusController_ScanFailed, exception.Message), exception);
                 }
             }
         }

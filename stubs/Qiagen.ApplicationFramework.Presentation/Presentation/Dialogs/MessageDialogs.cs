@@ -66,16 +66,14 @@ namespace Qiagen.ApplicationFramework.Presentation.Dialogs
         public static MessageBoxResult Show(QiagenMessageBase message, string caption, MessageBoxImage image, bool topmost)
         {
             string text = message == null ? string.Empty : message.ToString();
-            if (topmost)
-            {
-                return MessageBox.Show(text, caption, MessageBoxButton.OK, image, MessageBoxResult.OK, MessageBoxOptions.DefaultDesktopOnly);
-            }
-
             var application = Application.Current;
             Window owner = application != null && application.Dispatcher.CheckAccess() ? application.MainWindow : null;
-            return owner != null && owner.IsVisible
+
+            // A box without an owner would get the thread's active window, at start-up the splash
+            // screen, and would close with it: such a box is shown on the desktop instead.
+            return !topmost && owner != null && owner.IsVisible
                 ? MessageBox.Show(owner, text, caption, MessageBoxButton.OK, image)
-                : MessageBox.Show(text, caption, MessageBoxButton.OK, image);
+                : MessageBox.Show(text, caption, MessageBoxButton.OK, image, MessageBoxResult.OK, MessageBoxOptions.DefaultDesktopOnly);
         }
     }
 }

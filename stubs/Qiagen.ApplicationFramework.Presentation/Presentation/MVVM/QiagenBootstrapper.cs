@@ -108,7 +108,16 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
         /// <inheritdoc />
         public void TerminateAbnormal()
         {
-            this.ShutDown(true);
+            try
+            {
+                this.ShutDown(true);
+            }
+            catch (Exception exception)
+            {
+                // Services not yet registered when the start failed early must not keep the process from ending.
+                this.QiagenLogger.Log(QiagenLogCategory.Exception, exception);
+            }
+
             Environment.Exit(1);
         }
 

@@ -2,6 +2,7 @@
 namespace Qiagen.ApplicationFramework.Presentation.MVVM
 {
     using System.ComponentModel;
+    using System.Linq;
     using System.Windows;
     using Microsoft.Practices.Composite.Regions;
     using Microsoft.Practices.Unity;
@@ -139,14 +140,16 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
         }
 
         /// <summary>
-        /// Raises <see cref="PropertyChanged"/>.
+        /// Raises <see cref="PropertyChanged"/>; a name that is no property of the view model (a
+        /// protected string's placeholder) is raised as the empty name, which refreshes all its bindings.
         /// </summary>
         protected void OnPropertyChanged(string propertyName)
         {
             var handler = this.PropertyChanged;
             if (handler != null)
             {
-                handler(this, new PropertyChangedEventArgs(propertyName));
+                bool isProperty = string.IsNullOrEmpty(propertyName) || this.GetType().GetProperties().Any(property => property.Name == propertyName);
+                handler(this, new PropertyChangedEventArgs(isProperty ? propertyName : string.Empty));
             }
         }
 

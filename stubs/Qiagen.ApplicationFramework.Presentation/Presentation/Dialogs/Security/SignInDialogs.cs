@@ -100,8 +100,8 @@ namespace Qiagen.ApplicationFramework.Presentation.Dialogs.Security
         }
 
         /// <summary>
-        /// Logs the user on: closes the dialog, starts the session and publishes
-        /// <see cref="AuthenticationSuccessfulEvent"/>.
+        /// Logs the user on: closes the dialog, starts the session and, unless the session was ended
+        /// at once (a user without roles), publishes <see cref="AuthenticationSuccessfulEvent"/>.
         /// </summary>
         /// <returns>null on success, else the reason for the refusal.</returns>
         public string LogOn(string userName, string password, ApplicationMode mode)
@@ -113,8 +113,13 @@ namespace Qiagen.ApplicationFramework.Presentation.Dialogs.Security
             }
 
             this.Close();
-            this.Container.Resolve<ISessionController>().StartSession(user, mode ?? ApplicationModes.Closed);
-            this.Container.Resolve<IEventAggregator>().GetEvent<AuthenticationSuccessfulEvent>().Publish(EmptyEventArgument.Empty);
+            var sessionController = this.Container.Resolve<ISessionController>();
+            sessionController.StartSession(user, mode ?? ApplicationModes.Closed);
+            if (sessionController.IsSessionActive)
+            {
+                this.Container.Resolve<IEventAggregator>().GetEvent<AuthenticationSuccessfulEvent>().Publish(EmptyEventArgument.Empty);
+            }
+
             return null;
         }
     }
