@@ -10,6 +10,7 @@ namespace Qiagen.ApplicationFramework.Presentation.Commands
     using Qiagen.ApplicationFramework.Foundation.Security;
     using Qiagen.ApplicationFramework.Presentation.Dialogs.Security;
     using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Qiagen.QiaAuth.Services;
 
     /// <summary>
     /// The commands of the application's session.
@@ -55,8 +56,8 @@ namespace Qiagen.ApplicationFramework.Presentation.Commands
         public ApplicationCommands(IUnityContainer container, IEventAggregator eventAggregator)
         {
             this.container = container;
-            this.LogOnCommand = new QiagenCommand(this, e => this.container.Resolve<AuthenticationDialogViewModel>().Show(), e => !this.IsSessionActive && !this.IsDialogShown(view => true));
-            this.ServiceLogOnCommand = new QiagenCommand(this, e => this.container.Resolve<ServiceUserAuthenticationDialogViewModel>().Show(), e => !this.IsSessionActive && !this.IsDialogShown(view => true));
+            this.LogOnCommand = new QiagenCommand(this, e => this.container.Resolve<AuthenticationDialogViewModel>().Show(), e => this.CanLogOn);
+            this.ServiceLogOnCommand = new QiagenCommand(this, e => this.container.Resolve<ServiceUserAuthenticationDialogViewModel>().Show(), e => this.CanLogOn);
             this.LogOffCommand = new QiagenCommand(this, e => this.EndSession(), e => this.IsSessionRunning);
             this.NewSessionCommand = new QiagenCommand(this, e => this.EndSession(), e => this.IsSessionRunning);
             this.LockCommand = new QiagenCommand(this, e => this.SessionController.Lock(), e => this.IsSessionRunning);
@@ -98,6 +99,15 @@ namespace Qiagen.ApplicationFramework.Presentation.Commands
         private bool IsSessionActive
         {
             get { return this.SessionController.IsSessionActive; }
+        }
+
+        /// <summary>
+        /// Gets a value indicating whether a log-on may start: no session, no sign-in dialog, and the
+        /// licence check passes.
+        /// </summary>
+        private bool CanLogOn
+        {
+            get { return !this.IsSessionActive && !this.IsDialogShown(view => true) && this.container.Resolve<ISecurityConfiguration>().LicenseCheckPassed; }
         }
 
         private bool IsSessionRunning
