@@ -23,6 +23,7 @@ namespace Ident.Tests.MainWindow
     /// manager, and the messages service gathers their messages. The periodic polling's ticks show a
     /// dialog (the method names MessageBoxResult) and cannot run under Mono: only its start and stop.
     /// </summary>
+    [Collection(TestCollections.PluginsFolder)]
     public class PluginMessagesTests
     {
         private readonly IUnityContainer container = TestContainer.Create(new RecordingLogger());
@@ -54,8 +55,7 @@ namespace Ident.Tests.MainWindow
 
             try
             {
-                // As ConfigureModuleCatalog joins them: the core modules, the plug-in catalog, and the
-                // result-explorer module added last.
+                // As ConfigureModuleCatalog joins them: the core modules, then the plug-in catalog.
                 var core = new ModuleCatalog();
                 core.AddModule(typeof(PluginManagerModule));
                 var plugins = new PluginModuleCatalog();
@@ -63,8 +63,6 @@ namespace Ident.Tests.MainWindow
                 catalog.AddCatalog(core);
                 catalog.AddCatalog(plugins);
                 plugins.AddModulesToContainerCatalog();
-                core.AddModule(typeof(QIAsymphonyResultExplorerModule));
-                Assert.Equal(typeof(QIAsymphonyResultExplorerModule), catalog.Modules.Last());
                 this.container.RegisterInstance<IModuleCatalog>(catalog);
                 foreach (var module in catalog.Modules)
                 {

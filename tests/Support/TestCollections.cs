@@ -11,6 +11,11 @@ namespace Ident.Tests.Support
         /// Tests that use the persistence audit file (PersistenceExceptionLog.log in the temp folder).
         /// </summary>
         public const string PersistenceAuditFile = "Persistence audit file";
+
+        /// <summary>
+        /// Tests that read or fill the Plugins folder beside the test assemblies.
+        /// </summary>
+        public const string PluginsFolder = "Plugins folder";
     }
 
     /// <summary>
@@ -18,6 +23,14 @@ namespace Ident.Tests.Support
     /// </summary>
     [CollectionDefinition(TestCollections.PersistenceAuditFile)]
     public sealed class PersistenceAuditFileCollection
+    {
+    }
+
+    /// <summary>
+    /// Declares <see cref="TestCollections.PluginsFolder"/>.
+    /// </summary>
+    [CollectionDefinition(TestCollections.PluginsFolder)]
+    public sealed class PluginsFolderCollection
     {
     }
 }

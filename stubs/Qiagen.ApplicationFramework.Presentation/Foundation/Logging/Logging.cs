@@ -104,9 +104,9 @@ namespace Qiagen.ApplicationFramework.Foundation.Logging
     {
         private readonly object sync = new object();
         private QiagenLogLevel mainLevel = QiagenLogLevel.Info;
-        private QiagenLogLevel hardwareLevel = QiagenLogLevel.Debug;
+        private QiagenLogLevel hardwareLevel = QiagenLogLevel.Info;
         private QiagenLogLevel pendingMainLevel = QiagenLogLevel.Info;
-        private QiagenLogLevel pendingHardwareLevel = QiagenLogLevel.Debug;
+        private QiagenLogLevel pendingHardwareLevel = QiagenLogLevel.Info;
 
         /// <summary>
         /// Creates a logger that writes to "&lt;entry assembly name&gt;.log" in the temp folder.

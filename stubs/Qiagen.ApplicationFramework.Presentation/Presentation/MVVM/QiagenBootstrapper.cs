@@ -43,7 +43,6 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
     /// </summary>
     public abstract class QiagenBootstrapper : IQiagenBootstrapper
     {
-        private readonly Application application;
         private bool handlingException;
         private bool shutDown;
 
@@ -53,7 +52,8 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
         /// <param name="application">The application.</param>
         protected QiagenBootstrapper(Application application)
         {
-            this.application = application;
+            application.DispatcherUnhandledException += this.OnDispatcherUnhandledException;
+            application.Exit += (sender, e) => this.ShutDown(false);
         }
 
         /// <summary>
@@ -85,9 +85,7 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
             this.QiagenLogger = logger;
             this.OnApplyCustomLoggerSettings(logger);
 
-            this.application.DispatcherUnhandledException += this.OnDispatcherUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += this.OnDomainUnhandledException;
-            this.application.Exit += (sender, e) => this.ShutDown(false);
 
             this.ModuleCatalog = this.CreateModuleCatalog();
             this.ConfigureModuleCatalog();
