@@ -19,6 +19,7 @@ namespace Ident.Tests.MainWindow
     /// taken from the cache once a persistence failure was flagged. The previews are recording
     /// doubles: their own view is a WPF view.
     /// </summary>
+    [Collection(TestCollections.PersistenceAuditFile)]
     public class CyclerStatusTests
     {
         [Fact]

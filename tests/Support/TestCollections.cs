@@ -8,7 +8,8 @@ namespace Ident.Tests.Support
     public static class TestCollections
     {
         /// <summary>
-        /// Tests that use the persistence audit file (PersistenceExceptionLog.log in the temp folder).
+        /// Tests that use the persistence audit file (PersistenceExceptionLog.log in the temp folder) or
+        /// the persistence failure flag.
         /// </summary>
         public const string PersistenceAuditFile = "Persistence audit file";
 
