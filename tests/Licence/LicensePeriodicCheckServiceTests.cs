@@ -68,7 +68,7 @@ namespace Ident.Tests.Licence
         }
 
         [Fact]
-        public void Tick_IsSkippedWhileACheckRunsOrTheSystemIsSuspended()
+        public async Task Tick_IsSkippedWhileACheckRunsOrTheSystemIsSuspended()
         {
             var service = this.Create(int.MaxValue);
             this.check.Block.Reset();
@@ -76,13 +76,14 @@ namespace Ident.Tests.Licence
             try
             {
                 WaitUntil(() => this.check.Calls == 1);
-                Assert.True(Task.Run(() => Tick(service)).Wait(TimeSpan.FromSeconds(5)), "A tick waited for the running check.");
+                var skipped = Task.Run(() => Tick(service));
+                Assert.True(await Task.WhenAny(skipped, Task.Delay(TimeSpan.FromSeconds(5))) == skipped, "A tick waited for the running check.");
                 Assert.Equal(1, this.check.Calls);
             }
             finally
             {
                 this.check.Block.Set();
-                running.Wait();
+                await running;
             }
 
             PowerModeChanged(service, PowerModes.Suspend);
