@@ -29,6 +29,7 @@ namespace Qiagen.ApplicationFramework.Presentation.Commands
         private readonly Action<T> execute;
         private readonly Func<T, bool> canExecute;
         private readonly SynchronizationContext context;
+        private readonly Thread thread;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="QiagenParameterCommand{T}"/> class.
@@ -46,6 +47,7 @@ namespace Qiagen.ApplicationFramework.Presentation.Commands
             this.execute = execute;
             this.canExecute = canExecute;
             this.context = SynchronizationContext.Current;
+            this.thread = Thread.CurrentThread;
         }
 
         /// <inheritdoc />
@@ -71,11 +73,12 @@ namespace Qiagen.ApplicationFramework.Presentation.Commands
         }
 
         /// <summary>
-        /// Tells the command sources to query <see cref="CanExecute(T)"/> again, on the thread that created the command.
+        /// Tells the command sources to query <see cref="CanExecute(T)"/> again, on the thread that created the command:
+        /// at once on that thread, posted to its synchronization context from other threads.
         /// </summary>
         public void RaiseCanExecuteChanged()
         {
-            if (this.context != null && this.context != SynchronizationContext.Current)
+            if (this.context != null && this.thread != Thread.CurrentThread)
             {
                 this.context.Post(state => this.OnCanExecuteChanged(), null);
             }

@@ -1,4 +1,4 @@
-// Stand-in for the application framework's bootstrapper (Qiagen.ApplicationFramework.Presentation.MVVM): logger, module catalog, container, shell, modules, central error handling.
+// Stand-in for the application framework's bootstrapper (Qiagen.ApplicationFramework.Presentation.MVVM): UI culture, logger, module catalog, container, shell, modules, central error handling.
 namespace Qiagen.ApplicationFramework.Presentation.MVVM
 {
     using System;
@@ -14,6 +14,7 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
     using Qiagen.ApplicationFramework.Foundation.Data;
     using Qiagen.ApplicationFramework.Foundation.Exceptions;
     using Qiagen.ApplicationFramework.Foundation.Logging;
+    using Qiagen.ApplicationFramework.Foundation.Utility.Settings;
     using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
     using Qiagen.ApplicationFramework.Internationalization;
     using Qiagen.ApplicationFramework.Presentation.Commands;
@@ -36,7 +37,7 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
     }
 
     /// <summary>
-    /// Starts the application: <see cref="Run"/> creates the logger, the module catalog, the
+    /// Starts the application: <see cref="Run"/> sets the UI thread's culture, creates the logger, the module catalog, the
     /// container with the framework's services, the shell, and initializes the modules; it routes
     /// unhandled exceptions to <see cref="OnHandleUnhandledException"/> and the application's exit to
     /// <see cref="OnShutdownApplicationServices"/>.
@@ -77,10 +78,11 @@ namespace Qiagen.ApplicationFramework.Presentation.MVVM
         protected IQiagenLoggerFacade QiagenLogger { get; private set; }
 
         /// <summary>
-        /// Runs the start sequence.
+        /// Runs the start sequence, on the UI thread in the configured UI culture.
         /// </summary>
         public void Run()
         {
+            System.Threading.Thread.CurrentThread.CurrentUICulture = GlobalApplicationSettings.UserInterfaceCultureInfo;
             var logger = new EnterpriseLibraryLoggerAdapter();
             this.QiagenLogger = logger;
             this.OnApplyCustomLoggerSettings(logger);
