@@ -10,6 +10,7 @@ namespace Ident.Tests.Startup
     using System.Runtime.Serialization;
     using System.Threading;
     using Ident.Infrastructure.Interfaces;
+    using Ident.Infrastructure.Services;
     using Ident.Resources;
     using Ident.Services;
     using Ident.Tests.Support;
@@ -17,6 +18,7 @@ namespace Ident.Tests.Startup
     using Microsoft.Practices.Unity;
     using Qiagen.ApplicationFramework.Foundation.Exceptions;
     using Qiagen.ApplicationFramework.Foundation.Logging;
+    using Qiagen.ApplicationFramework.Foundation.Utility.ContextHelp;
     using Qiagen.ApplicationFramework.Internationalization;
     using Qiagen.ApplicationFramework.Presentation.MVVM;
     using Qiagen.QiaAuth.Model;
@@ -25,7 +27,7 @@ namespace Ident.Tests.Startup
 
     /// <summary>
     /// The bootstrapper's own steps that run without WPF: the role check in both directions, the
-    /// configured log levels, the module catalog and the shutdown of the services. The instance is
+    /// configured log levels, the module catalog, the service-call logging policy and the shutdown of the services. The instance is
     /// made without its constructor, which takes the WPF application.
     /// </summary>
     [Collection(TestCollections.PluginsFolder)]
@@ -115,6 +117,32 @@ namespace Ident.Tests.Startup
 
             Assert.Null(typeof(LicensePeriodicCheckService).GetField("_LicenseFileCheckTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(heartbeat));
             Assert.Single(logger.WithKey(TechnicalMessages.MessageKeys.IdentBootstrapper_OnShutdownApplicationServices_ShuttingDownCyclerManagement));
+        }
+
+        [Fact]
+        public void ConfigureServiceCallPolicy_LogsTaggedServiceCallsWithTypeParametersAndMethod()
+        {
+            TestDatabase.Initialize();
+            var logger = new RecordingLogger();
+            var container = TestContainer.Create(logger);
+            this.Set("Container", container);
+
+            this.Invoke("ConfigureServiceCallPolicy");
+            Guid id = container.Resolve<IApplicationIdService>().GetApplicationId();
+            TestContainer.RunMainModuleStep(container, "InitializeContextSensitiveHelp");
+
+            // IApplicationIdService as ConfigureContainer registers it, IHelpWrapper as MainModule does.
+            Assert.Equal(TestDatabase.Scalar("SELECT id FROM application"), id);
+            var calls = logger.WithKey(TechnicalMessages.MessageKeys.ServiceCallLogging_LogMessage);
+            Assert.All(calls, call => Assert.Equal(QiagenLogLevel.Debug, call.Level));
+            Assert.All(calls, call => Assert.Equal(QiagenLogCategory.Diagnostic, call.Category));
+            var idCall = Assert.Single(calls, call => call.Text.EndsWith("GetApplicationId", StringComparison.Ordinal));
+            Assert.StartsWith(typeof(IApplicationIdService).FullName + ":", idCall.Text);
+            var addCall = Assert.Single(calls, call => call.Text.EndsWith("AddGlobalContext", StringComparison.Ordinal));
+            Assert.StartsWith(typeof(IHelpWrapper).FullName + ":", addCall.Text);
+            Assert.Contains("cultureKey, Call Parameters: en-US", addCall.Text);
+            Assert.Contains("defaultTopic, Call Parameters: index", addCall.Text);
+            Assert.Single(calls, call => call.Text.EndsWith("CreateHelpFilePool", StringComparison.Ordinal));
         }
 
         private object Invoke(string method, params object[] arguments)
