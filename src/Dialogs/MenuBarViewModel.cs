@@ -173,13 +173,11 @@ namespace Ident.Dialogs
         /// </summary>
         protected override void ReevaluateCommandsCanExecute()
         {
-            // Guarded by the same flag as creation, because the commands raised below are null
-            // when the help menu is disabled. With the flag off, even the base refresh and the
-            // application commands are skipped.
+            // The help commands are guarded by the same flag as creation, because they are null
+            // when the help menu is disabled; the base refresh and the application commands are not.
+            base.ReevaluateCommandsCanExecute();
             if (ConfigurationManipulator.EnableHelpMenu)
             {
-                base.ReevaluateCommandsCanExecute();
-
                 ShowAboutDialog.RaiseCanExecuteChanged();
                 ShowLicenseDialog.RaiseCanExecuteChanged();
 
@@ -187,16 +185,16 @@ namespace Ident.Dialogs
                 {
                     next.Value.RaiseCanExecuteChanged();
                 }
-                //RaiseCanExecuteChanged logic for commands from UserAuthentication-Project
-                Commands.ChangePasswordCommand.RaiseCanExecuteChanged();
-                Commands.ExitCommand.RaiseCanExecuteChanged();
-                Commands.LockCommand.RaiseCanExecuteChanged();
-                Commands.LogOffCommand.RaiseCanExecuteChanged();
-                Commands.LogOnCommand.RaiseCanExecuteChanged();
-                Commands.NewSessionCommand.RaiseCanExecuteChanged();
-                Commands.ServiceLogOnCommand.RaiseCanExecuteChanged();
-                Commands.UnlockCommand.RaiseCanExecuteChanged();
             }
+            //RaiseCanExecuteChanged logic for commands from UserAuthentication-Project
+            Commands.ChangePasswordCommand.RaiseCanExecuteChanged();
+            Commands.ExitCommand.RaiseCanExecuteChanged();
+            Commands.LockCommand.RaiseCanExecuteChanged();
+            Commands.LogOffCommand.RaiseCanExecuteChanged();
+            Commands.LogOnCommand.RaiseCanExecuteChanged();
+            Commands.NewSessionCommand.RaiseCanExecuteChanged();
+            Commands.ServiceLogOnCommand.RaiseCanExecuteChanged();
+            Commands.UnlockCommand.RaiseCanExecuteChanged();
         }
     }
 }

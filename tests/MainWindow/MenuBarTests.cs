@@ -1,5 +1,7 @@
 namespace Ident.Tests.MainWindow
 {
+    using System;
+    using System.IO;
     using System.Linq;
     using System.Reflection;
     using System.Threading;
@@ -53,6 +55,41 @@ namespace Ident.Tests.MainWindow
             {
                 Thread.CurrentThread.CurrentUICulture = uiCulture;
             }
+        }
+
+        [Fact]
+        public void Commands_WithTheHelpMenuDisabled_StillRefreshTheApplicationCommands()
+        {
+            // The program's settings with EnableHelpMenu off, in an application domain of their own.
+            string config = Path.Combine(Path.GetTempPath(), TestDatabase.UniqueName("helpmenuoff") + ".config");
+            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace("\"EnableHelpMenu\" value=\"true\"", "\"EnableHelpMenu\" value=\"false\""));
+            var domain = AppDomain.CreateDomain("HelpMenuOff", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(RefreshTheCommandsOnTheAuthenticationDialog);
+
+                Assert.Equal(new object[] { false, 1 }, new[] { domain.GetData("helpMenu"), domain.GetData("refreshed") });
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
+
+        private static void RefreshTheCommandsOnTheAuthenticationDialog()
+        {
+            var container = TestContainer.Create(new RecordingLogger());
+            TestContainer.RunMainModuleStep(container, "InitializeContextSensitiveHelp");
+            container.RegisterType<IApplicationCommands, ApplicationCommands>(new ContainerControlledLifetimeManager());
+            var menuBar = container.Resolve<MenuBarViewModel>();
+            int refreshed = 0;
+            menuBar.Commands.LogOnCommand.CanExecuteChanged += (sender, e) => refreshed++;
+
+            menuBar.AuthenticationDialogVisible = true;
+
+            AppDomain.CurrentDomain.SetData("helpMenu", menuBar.ShowAboutDialog != null);
+            AppDomain.CurrentDomain.SetData("refreshed", refreshed);
         }
     }
 }
