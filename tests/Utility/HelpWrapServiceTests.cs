@@ -50,13 +50,16 @@ namespace Ident.Tests.Utility
         [Theory]
         [InlineData("de-DE", "german")]
         [InlineData("fr-FR", "fallback")]
-        public void CreateHelpFilePool_TakesTheUiCultureElseTheInvariantFile(string uiCulture, string expectedKey)
+        public void CreateHelpFilePool_TakesTheUiCultureElseTheInvariantFileEachTimeItIsRebuilt(string uiCulture, string expectedKey)
         {
             var help = new HelpWrapService(new EventAggregator(), this.logger);
             help.AddGlobalContext(new HelpMenuEntry("fallback", "Manual", "Manual"), this.File("any.chm"), "no-such-culture-x", "index");
             help.AddGlobalContext(new HelpMenuEntry("german", "Handbuch", "Manual"), this.File("de.chm"), "de-DE", "index");
             Assert.Single(this.logger.WithKey(MessageKeys.HelpWrapService_InvalidCulture_msg));
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+            help.CreateHelpFilePool();
 
+            // Rebuilt for the current culture, the pool holds only that culture's choice.
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(uiCulture);
             help.CreateHelpFilePool();
 

@@ -223,7 +223,8 @@ namespace Ident.Utility.ContextHelp {
         [Tag("ServiceCall")]
         public void CreateHelpFilePool() {
             // Must run after all AddGlobalContext calls; items added later are not active until
-            // this runs again.
+            // this runs again, which replaces the active pool.
+            _helpFilesPoolActive.Clear();
             IEnumerable<string> contexts = _helpFilesPool.Select(kh => kh.MenuEntry.GlobalContext)
                 .Distinct();
 
@@ -236,8 +237,6 @@ namespace Ident.Utility.ContextHelp {
                     _helpFilesPool.FirstOrDefault(
                         kh => kh.MenuEntry.GlobalContext == context && kh.HelpCulture.Name == currentCulture);
                 if (helpContext != null) {
-                    // The active pool is never cleared, so calling this again appends duplicates;
-                    // the First lookups then keep the earlier entries.
                     _helpFilesPoolActive.Add(helpContext);
                 }
                 else {
