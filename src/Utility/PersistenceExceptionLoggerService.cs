@@ -72,11 +72,11 @@ namespace Ident.Utility
                 {
                     auditTrailRepository_.Log( Deserialize() );
 
-                    // The file is deleted before commit; if the commit then throws, the entry is
-                    // lost. If the audit log call throws, the file stays for another try.
-                    File.Delete( GetFilePath() );
-
+                    // The file is deleted after commit; if the audit log call or the commit throws,
+                    // the file stays for another try.
                     transaction.Commit();
+
+                    File.Delete( GetFilePath() );
                 }
             }
         }

@@ -8,6 +8,8 @@ namespace Ident.Tests.Utility
     using Ident.Tests.Support;
     using Ident.Utility;
     using Microsoft.Practices.Unity;
+    using NHibernate;
+    using Qiagen.ApplicationFramework.Foundation.Data;
     using Qiagen.ApplicationFramework.Foundation.Security;
     using Qiagen.ApplicationFramework.Internationalization;
     using Qiagen.QiaAuth.Model;
@@ -70,12 +72,19 @@ namespace Ident.Tests.Utility
             Assert.Equal(AuditTrailContext.ErrorMessage, entry.Context);
         }
 
-        [Fact]
-        public void Save_KeepsTheFileWhenTheAuditTrailCannotBeWritten()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Save_KeepsTheFileWhenTheEntryOrItsCommitFails(bool commitFails)
         {
             this.InitializeDatabase();
             this.container.Resolve<IPersistenceExceptionLoggerService>().GenerateAuditTrailForPersistenceException();
-            this.container.RegisterInstance<IIdentAuditTrailLogger>(new FailingAuditTrail());
+            var database = new UnstableDatabase(commitFails);
+            this.container.RegisterInstance<IIdentAuditTrailLogger>(database);
+            if (commitFails)
+            {
+                this.container.RegisterInstance<IUnitOfWorkFactory>(database);
+            }
 
             Assert.Throws<InvalidOperationException>(() => this.container.Resolve<IPersistenceExceptionLoggerService>().SaveAuditTrailForPersistenceException());
 
@@ -98,11 +107,42 @@ namespace Ident.Tests.Utility
             return TestDatabase.Scalar(Sql, "user", this.user, "from", from, "to", DateTime.UtcNow.AddSeconds(1));
         }
 
-        private sealed class FailingAuditTrail : IIdentAuditTrailLogger
+        /// <summary>
+        /// A database that fails while the entry is written, or, with commitFails, when it is committed.
+        /// </summary>
+        private sealed class UnstableDatabase : IIdentAuditTrailLogger, IUnitOfWorkFactory, IUnitOfWork, IGenericTransaction
         {
-            public void Log(AuditTrailContext context, QiagenMessageBase message) => throw new InvalidOperationException();
+            private readonly bool commitFails;
 
-            public void Log(AuditTrailMessage message) => throw new InvalidOperationException();
+            public UnstableDatabase(bool commitFails) => this.commitFails = commitFails;
+
+            public ISession Session => null;
+
+            public IUnitOfWork Create() => this;
+
+            public IGenericTransaction StartTransaction() => this;
+
+            public void Commit()
+            {
+                if (this.commitFails)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+
+            public void Dispose()
+            {
+            }
+
+            public void Log(AuditTrailContext context, QiagenMessageBase message) => this.Log((AuditTrailMessage)null);
+
+            public void Log(AuditTrailMessage message)
+            {
+                if (!this.commitFails)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
         }
     }
 }
