@@ -60,6 +60,7 @@ namespace Ident.Services.ReusableData
             if (disposing)
             {
                 DisposeTimer();
+                DeactivateHibernateHandler();
             }
 
             _disposed = true;
@@ -118,7 +119,18 @@ namespace Ident.Services.ReusableData
 
             var messages = new List<QiagenMessageBase>();
 
-            messages = _requestPluginForMessagesServices.RequestPluginMessages();
+            try
+            {
+                messages = _requestPluginForMessagesServices.RequestPluginMessages();
+            }
+            catch (Exception exception)
+            {
+                // A plugin without a data service, or one that fails, ends this tick with the
+                // failure logged; the next tick asks again.
+                _logger.Log(QiagenLogCategory.Exception, exception);
+                _verificationInProgress = false;
+                return;
+            }
 
             if (messages.Count > 0)
             {
