@@ -139,10 +139,12 @@ namespace Ident.Dialogs
                     this._authenticationDialogVisible = value;
                     OnPropertyChanged("AuthenticationDialogVisible");
 
-                    // Assumes ShowBasicDialogs has already run; the menu bar is null before
-                    // activation and after deactivation, so setting this flag outside that window
-                    // throws.
-                    this._menuBar.AuthenticationDialogVisible = value;
+                    // The menu bar is null before activation and after deactivation; it follows the
+                    // flag only while it is shown.
+                    if (this._menuBar != null)
+                    {
+                        this._menuBar.AuthenticationDialogVisible = value;
+                    }
                 }
             }
         }

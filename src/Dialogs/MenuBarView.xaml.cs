@@ -34,10 +34,11 @@ namespace Ident.Dialogs
 
         /// <summary>
         /// Builds the help menu in code when the menu loads, so the entries follow the commands the
-        /// view-model created. If Loaded is raised again, another help menu is appended.
+        /// view-model created. It runs on the first Loaded only, so the menu gets one help menu.
         /// </summary>
         private void MenuLoaded(object sender, RoutedEventArgs e)
         {
+            mainMenu.Loaded -= MenuLoaded;
             // Must match the view-model's check: with the help menu disabled, the commands read
             // below are never created and stay null.
             if (ConfigurationManipulator.EnableHelpMenu)
