@@ -4,25 +4,28 @@ using Ident.Infrastructure.Services;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Unity;
 
-/// <summary>
-/// The licence module: registers the licence details repository.
-/// </summary>
-public class LicenseModule : ModuleBase, IModule
+namespace Ident
 {
     /// <summary>
-    /// Initializes a new instance of the <see cref="LicenseModule"/> class.
+    /// The licence module: registers the licence details repository.
     /// </summary>
-    /// <param name="container">The container.</param>
-    public LicenseModule(IUnityContainer container)
-        : base(container)
+    public class LicenseModule : ModuleBase, IModule
     {
-    }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LicenseModule"/> class.
+        /// </summary>
+        /// <param name="container">The container.</param>
+        public LicenseModule(IUnityContainer container)
+            : base(container)
+        {
+        }
 
-    /// <summary>
-    /// Registers the licence details repository.
-    /// </summary>
-    public void Initialize()
-    {
-        this.Container.RegisterType<ILicenseDetailsRepository, LicenseDetailsRepository>();
+        /// <summary>
+        /// Registers the licence details repository.
+        /// </summary>
+        public void Initialize()
+        {
+            this.Container.RegisterType<ILicenseDetailsRepository, LicenseDetailsRepository>();
+        }
     }
 }
