@@ -578,7 +578,7 @@ namespace Ident
             mainCatalog.AddModule(typeof(LicenseModule));
             mainCatalog.AddModule(typeof(IdentVersionModule));
             mainCatalog.AddModule(typeof(PluginManagerModule));
-            mainCatalog.AddModule(typeof(EnornmentConfigurationProviderModule));
+            mainCatalog.AddModule(typeof(EnvironmentConfigurationProviderModule));
             mainCatalog.AddModule(typeof(QWDEQDeviceControllerModule));
             mainCatalog.AddModule(typeof(QIAsymphonyConfigurationModule));
             mainCatalog.AddModule(typeof(QIAsymphonyHardwareMonitoringTabModule));

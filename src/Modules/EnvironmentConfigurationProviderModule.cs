@@ -8,13 +8,13 @@ namespace Ident
     /// The environment module; the bootstrapper registers the environment configuration provider
     /// and the framework the environment registry.
     /// </summary>
-    public class EnornmentConfigurationProviderModule : ModuleBase, IModule
+    public class EnvironmentConfigurationProviderModule : ModuleBase, IModule
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="EnornmentConfigurationProviderModule"/> class.
+        /// Initializes a new instance of the <see cref="EnvironmentConfigurationProviderModule"/> class.
         /// </summary>
         /// <param name="container">The container.</param>
-        public EnornmentConfigurationProviderModule(IUnityContainer container)
+        public EnvironmentConfigurationProviderModule(IUnityContainer container)
             : base(container)
         {
         }
