@@ -579,7 +579,7 @@ namespace Ident
             mainCatalog.AddModule(typeof(IdentVersionModule));
             mainCatalog.AddModule(typeof(PluginManagerModule));
             mainCatalog.AddModule(typeof(EnvironmentConfigurationProviderModule));
-            mainCatalog.AddModule(typeof(QWDEQDeviceControllerModule));
+            mainCatalog.AddModule(typeof(RGQDeviceControllerModule));
             mainCatalog.AddModule(typeof(QIAsymphonyConfigurationModule));
             mainCatalog.AddModule(typeof(QIAsymphonyHardwareMonitoringTabModule));
             mainCatalog.AddModule(typeof(AssayProfileEditorModule));

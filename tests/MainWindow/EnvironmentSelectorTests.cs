@@ -28,7 +28,7 @@ namespace Ident.Tests.MainWindow
         public EnvironmentSelectorTests()
         {
             this.container.RegisterType<IEnvironmentRegistry, EnvironmentRegistry>(new ContainerControlledLifetimeManager());
-            new QWDEQDeviceControllerModule(this.container).Initialize();
+            new RGQDeviceControllerModule(this.container).Initialize();
             this.container.Resolve<EnvironmentConfigurationProvider>().ConfigureBasicEnvironments();
         }
 

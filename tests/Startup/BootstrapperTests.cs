@@ -107,7 +107,7 @@ namespace Ident.Tests.Startup
         {
             var logger = new RecordingLogger();
             var container = TestContainer.Create(logger);
-            container.Resolve<QWDEQDeviceControllerModule>().Initialize();
+            container.Resolve<RGQDeviceControllerModule>().Initialize();
             var heartbeat = container.Resolve<ILicensePeriodicCheckService>();
             heartbeat.StartHeartbeat();
             this.Set("Container", container);

@@ -28,7 +28,7 @@ namespace Ident.Tests.Startup
             var container = TestContainer.Create(new RecordingLogger());
             container.RegisterType<IEnvironmentRegistry, EnvironmentRegistry>(new ContainerControlledLifetimeManager());
             container.RegisterType<IEnvironmentConfigurationProvider, EnvironmentConfigurationProvider>(new ContainerControlledLifetimeManager());
-            new QWDEQDeviceControllerModule(container).Initialize();
+            new RGQDeviceControllerModule(container).Initialize();
             int named = new Random().Next(100000, 1000000);
             int unnamed = named + 1;
             TestDatabase.Execute("INSERT INTO cycler (position, serial_number, name) VALUES (@a, 'S-A', 'Left cycler'), (@b, 'S-B', NULL)", "@a", named, "@b", unnamed);

@@ -9,13 +9,13 @@ namespace Ident
     /// <summary>
     /// The device controller module: the cycler management and the runs.
     /// </summary>
-    public class QWDEQDeviceControllerModule : ModuleBase, IModule
+    public class RGQDeviceControllerModule : ModuleBase, IModule
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="QWDEQDeviceControllerModule"/> class.
+        /// Initializes a new instance of the <see cref="RGQDeviceControllerModule"/> class.
         /// </summary>
         /// <param name="container">The container.</param>
-        public QWDEQDeviceControllerModule(IUnityContainer container)
+        public RGQDeviceControllerModule(IUnityContainer container)
             : base(container)
         {
         }
