@@ -66,7 +66,7 @@ namespace Ident.Services.ReusableData
             _disposed = true;
         }
 
-        [Tag(tag: "ServiceCall")]
+        [Tag(Tags.Service)]
         public void StartHeartbeat()
         {
             if (_heatbeatStarted)
@@ -83,7 +83,7 @@ namespace Ident.Services.ReusableData
             ActivateHibernateHandler();
         }
 
-        [Tag(tag: "ServiceCall")]
+        [Tag(Tags.Service)]
         public void StopHeartbeat()
         {
             if (!_heatbeatStarted)

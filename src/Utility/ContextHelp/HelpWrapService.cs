@@ -61,7 +61,7 @@ namespace Ident.Utility.ContextHelp {
         ///     <example>file.html</example>
         ///     <example>path/index.html</example>
         /// </param>
-        [Tag("ServiceCall")]
+        [Tag(Tags.Service)]
         public void AddGlobalContext(HelpMenuEntry helpMenuEntry, [CanBeNull] string path,
             [CanBeNull] string cultureKey, [CanBeNull] string defaultTopic) {
             // Registration is skipped silently when any argument is missing or blank; nothing is
@@ -102,7 +102,7 @@ namespace Ident.Utility.ContextHelp {
         /// <summary>
         ///     Opens and navigates to the active(!) context sensitive help file.
         /// </summary>
-        [Tag("ServiceCall")]
+        [Tag(Tags.Service)]
         public void ShowHelp() {
             if (_helpFilesPoolActive.Count == 0) {
                 _logger.Log(QiagenLogLevel.Error, QiagenLogCategory.Exclusive,
@@ -120,7 +120,7 @@ namespace Ident.Utility.ContextHelp {
         ///     Opens and navigates to the default topic of the active(!) context sensitive help file.
         /// </summary>
         /// <param name="globalContext">Unique system context as denominated over the <see cref="HelpMenuEntry" /> class.</param>
-        [Tag("ServiceCall")]
+        [Tag(Tags.Service)]
         public void ShowHelpFile([CanBeNull] string globalContext) {
             if (_helpFilesPoolActive.Count == 0) {
                 _logger.Log(QiagenLogLevel.Error, QiagenLogCategory.Exclusive,
@@ -165,7 +165,7 @@ namespace Ident.Utility.ContextHelp {
         /// </summary>
         /// <param name="globalContext">Unique system context as denominated over the <see cref="HelpMenuEntry" /> class.</param>
         /// <param name="topic">Topic to navigate to.</param>
-        [Tag("ServiceCall")]
+        [Tag(Tags.Service)]
         public void ShowHelpTopic([CanBeNull] string globalContext, [CanBeNull] string topic) {
             if (_helpFilesPoolActive.Count == 0) {
                 _logger.Log(QiagenLogLevel.Error, QiagenLogCategory.Exclusive,
@@ -220,7 +220,7 @@ namespace Ident.Utility.ContextHelp {
         /// <summary>
         ///     Creates and sets the active help file pool to show depending on the current culture.
         /// </summary>
-        [Tag("ServiceCall")]
+        [Tag(Tags.Service)]
         public void CreateHelpFilePool() {
             // Must run after all AddGlobalContext calls; items added later are not active until
             // this runs again, which replaces the active pool.
