@@ -238,10 +238,10 @@ namespace Ident
 
                     // Each configured manual becomes one global help menu entry; the key, display
                     // name and context come straight from the configuration element.
-                    foreach (ManualElement manualsEnum in manualSection.Manuals)
+                    foreach (ManualElement manualElement in manualSection.Manuals)
                     {
-                        var helpMenuEntry = new HelpMenuEntry(manualsEnum.UniqueKey, manualsEnum.DisplayName, manualsEnum.GlobalContext);
-                        helpWrapper.AddGlobalContext(helpMenuEntry, manualsEnum.Path, manualsEnum.Culture, manualsEnum.DefaultChapter);
+                        var helpMenuEntry = new HelpMenuEntry(manualElement.UniqueKey, manualElement.DisplayName, manualElement.GlobalContext);
+                        helpWrapper.AddGlobalContext(helpMenuEntry, manualElement.Path, manualElement.Culture, manualElement.DefaultChapter);
                     }
                 }
 
