@@ -151,7 +151,7 @@ namespace Ident
 
                 // Started without being awaited, so start-up completes while cyclers are still
                 // being scanned; ScanConnectedDevices handles its own controller errors.
-                var scanConnectedDevicesTask = Task.Factory.StartNew(this.ScanConnectedDevices);
+                Task.Factory.StartNew(this.ScanConnectedDevices);
             }
             catch (AggregateException ex)
             {

@@ -48,7 +48,7 @@ namespace Ident
             DataGridToolTipBehavior.Initialize();
 
             // Keeps the window from shrinking below what the root grid needs.
-            var behavior = new MinimalWindowSizeBehavior { RootLayoutGrid = layoutRoot }; ;
+            var behavior = new MinimalWindowSizeBehavior { RootLayoutGrid = layoutRoot };
             Interaction.GetBehaviors(this).Add(behavior);
 
             // Automation handling stays off until a test fixture sets this flag.

@@ -310,10 +310,8 @@ namespace Ident.Dialogs
 
         private void StartRequestPluginForMessagesService()
         {
-            List<QiagenMessageBase> errors = new List<QiagenMessageBase>();
-            // The empty list made on the line above is replaced at once by the service's result; a
-            // null result would throw at the Count check.
-            errors = this.Container.Resolve<IRequestPluginForMessagesService>().RequestPluginMessages();
+            // A null result would throw at the Count check.
+            List<QiagenMessageBase> errors = this.Container.Resolve<IRequestPluginForMessagesService>().RequestPluginMessages();
 
             if (errors.Count > 0)
             {

@@ -120,9 +120,9 @@ namespace Ident.Dialogs.AboutDialog
 				// The configured edition name is upper-cased with the invariant culture before the
 				// comparison, so casing in the config file does not matter. The cast and member
 				// access assume the section exists and is of this type.
-				if (((Infrastructure.ApplicationConfiguration.IdentSoftwareEditionConfigurationSection)ConfigurationManager.GetSection(Resources.Labels.IdentSoftwareEditionConfigurationSection_lbl.ToString())).EditionName.ToUpper(CultureInfo.InvariantCulture).Equals(Resources.Labels.QIAGENEditon_lbl.ToString()))
+				if (((Infrastructure.ApplicationConfiguration.IdentSoftwareEditionConfigurationSection)ConfigurationManager.GetSection(Resources.Labels.IdentSoftwareEditionConfigurationSection_lbl)).EditionName.ToUpper(CultureInfo.InvariantCulture).Equals(Resources.Labels.QIAGENEditon_lbl))
 				{
-					return Resources.Labels.AboutDialog_QIAGENEditionDisplay_lbl.ToString();
+					return Resources.Labels.AboutDialog_QIAGENEditionDisplay_lbl;
 				}
 				// Any other edition shows no edition text.
 				return string.Empty;
