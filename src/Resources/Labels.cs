@@ -891,8 +891,8 @@ namespace Ident.Resources {
 
             /// <summary>
             /// Every key takes three arguments: the shared manager, the entry name from
-            /// ResourceNames, and a number. The 66 numbers used here cover 10000 to 10065 with no
-            /// gap and no repeat, so the lowest unused number is 10066.
+            /// ResourceNames, and a number. The 67 numbers used here cover 10000 to 10066 with no
+            /// gap and no repeat, so the lowest unused number is 10067.
             /// </summary>
             private static readonly Qiagen.ApplicationFramework.Internationalization.MessageKey _AboutDialog_AdditionalInformation_lbl =
                 new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Resources.Labels.ResourceManager, ResourceNames.AboutDialog_AdditionalInformation_lbl, 10011);
